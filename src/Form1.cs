@@ -623,12 +623,14 @@ namespace TFW {
         }
         
         /// <summary>
-        /// This is the only way out of the program, since Form1_Closing cancels every close.
+        /// This is the only way out of the program. Form1_Closing cancels every other close, so it is
+        /// unhooked before Application.Exit closes the form.
         /// </summary>
         private void MenuItem2_Click(object sender, System.EventArgs e) {
             // The tray icon is disposed first so it does not linger in the notification area after
             // the process ends.
             this.NotifyIcon1.Dispose();
+            this.Closing -= new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
             System.Windows.Forms.Application.Exit();
         }
         
