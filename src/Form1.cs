@@ -528,10 +528,14 @@ namespace TFW {
         }
         
         /// <summary>
-        /// Builds a new watcher on file_watch each time it is called. Events are raised only for
-        /// directory-name, file-name and attribute changes.
+        /// Builds a new watcher on file_watch each time it is called, after disposing the one
+        /// on the previous folder. Events are raised only for directory-name, file-name and
+        /// attribute changes.
         /// </summary>
         private void watcher_class() {
+            if ((this.watchfolder != null)) {
+                this.watchfolder.Dispose();
+            }
             this.watchfolder = new System.IO.FileSystemWatcher();
             this.watchfolder.Path = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.file_watch);
             // Marshals the watcher's events onto the form's UI thread. The handlers rewrite the
