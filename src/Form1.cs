@@ -111,11 +111,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._ComboBox1 != null)) {
-                }
                 this._ComboBox1 = value;
-                if ((this._ComboBox1 != null)) {
-                }
             }
         }
         
@@ -125,11 +121,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._MainMenu1 != null)) {
-                }
                 this._MainMenu1 = value;
-                if ((this._MainMenu1 != null)) {
-                }
             }
         }
         
@@ -139,11 +131,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._MenuItem1 != null)) {
-                }
                 this._MenuItem1 = value;
-                if ((this._MenuItem1 != null)) {
-                }
             }
         }
         
@@ -185,11 +173,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._MenuItem4 != null)) {
-                }
                 this._MenuItem4 = value;
-                if ((this._MenuItem4 != null)) {
-                }
             }
         }
         
@@ -231,11 +215,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._MenuItem7 != null)) {
-                }
                 this._MenuItem7 = value;
-                if ((this._MenuItem7 != null)) {
-                }
             }
         }
         
@@ -245,11 +225,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._MenuItem9 != null)) {
-                }
                 this._MenuItem9 = value;
-                if ((this._MenuItem9 != null)) {
-                }
             }
         }
         
@@ -275,11 +251,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._ComboBox2 != null)) {
-                }
                 this._ComboBox2 = value;
-                if ((this._ComboBox2 != null)) {
-                }
             }
         }
         
@@ -289,11 +261,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._Label1 != null)) {
-                }
                 this._Label1 = value;
-                if ((this._Label1 != null)) {
-                }
             }
         }
         
@@ -303,11 +271,7 @@ namespace TFW {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                if ((this._Label2 != null)) {
-                }
                 this._Label2 = value;
-                if ((this._Label2 != null)) {
-                }
             }
         }
         
