@@ -45,7 +45,7 @@ namespace TFW {
             this.Label1.Location = new System.Drawing.Point(8, 16);
             this.Label1.Name = "Label1";
             this.Label1.Size = new System.Drawing.Size(200, 16);
-            this.Label1.TabIndex = ((int)(0));
+            this.Label1.TabIndex = 0;
             this.Label1.Text = "The File Opener";
             this.Label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 

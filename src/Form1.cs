@@ -318,7 +318,7 @@ namespace TFW {
             this.Button1.Location = new System.Drawing.Point(288, 24);
             this.Button1.Name = "Button1";
             this.Button1.Size = new System.Drawing.Size(75, 24);
-            this.Button1.TabIndex = ((int)(3));
+            this.Button1.TabIndex = 3;
             this.Button1.Text = "Open";
             // 
             // ComboBox1
@@ -326,7 +326,7 @@ namespace TFW {
             this.ComboBox1.Location = new System.Drawing.Point(8, 24);
             this.ComboBox1.Name = "ComboBox1";
             this.ComboBox1.Size = new System.Drawing.Size(272, 21);
-            this.ComboBox1.TabIndex = ((int)(2));
+            this.ComboBox1.TabIndex = 2;
             this.ComboBox1.Text = "Select a Macro";
             // 
             // MainMenu1
@@ -388,7 +388,7 @@ namespace TFW {
             this.Button2.Location = new System.Drawing.Point(288, 72);
             this.Button2.Name = "Button2";
             this.Button2.Size = new System.Drawing.Size(75, 24);
-            this.Button2.TabIndex = ((int)(5));
+            this.Button2.TabIndex = 5;
             this.Button2.Text = "Open";
             // 
             // ComboBox2
@@ -396,7 +396,7 @@ namespace TFW {
             this.ComboBox2.Location = new System.Drawing.Point(8, 72);
             this.ComboBox2.Name = "ComboBox2";
             this.ComboBox2.Size = new System.Drawing.Size(272, 21);
-            this.ComboBox2.TabIndex = ((int)(4));
+            this.ComboBox2.TabIndex = 4;
             this.ComboBox2.Text = "Select a Macro";
             // 
             // Label1
@@ -404,7 +404,7 @@ namespace TFW {
             this.Label1.Location = new System.Drawing.Point(8, 8);
             this.Label1.Name = "Label1";
             this.Label1.Size = new System.Drawing.Size(100, 16);
-            this.Label1.TabIndex = ((int)(6));
+            this.Label1.TabIndex = 6;
             this.Label1.Text = "Excel Documents";
             // 
             // Label2
@@ -412,7 +412,7 @@ namespace TFW {
             this.Label2.Location = new System.Drawing.Point(8, 56);
             this.Label2.Name = "Label2";
             this.Label2.Size = new System.Drawing.Size(100, 16);
-            this.Label2.TabIndex = ((int)(7));
+            this.Label2.TabIndex = 7;
             this.Label2.Text = "Word Documents";
             // 
             // NotifyIcon1
