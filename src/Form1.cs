@@ -622,13 +622,13 @@ namespace TFW {
             // Excel is made visible before the workbook is opened, so the window appears even
             // while the file is loading.
             Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(oExcel, null, "Visible", new object[ 1]{true}, null, null);
-            object[] Open_3_Args = new object[1] {oPath};
-            bool[] Open_3_IsByRef = new bool[1] {true};
+            object[] openArgs = new object[1] {oPath};
+            bool[] openIsByRef = new bool[1] {true};
             // The by-ref flag lets Open write back its argument. The block after the call copies
             // any such value back into oPath.
-            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(OWorkbook, null, "Open", Open_3_Args, null, null, Open_3_IsByRef, true);
-            if (Open_3_IsByRef[0]) {
-                oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Open_3_Args[0]);
+            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(OWorkbook, null, "Open", openArgs, null, null, openIsByRef, true);
+            if (openIsByRef[0]) {
+                oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(openArgs[0]);
             }
         }
         
@@ -646,11 +646,11 @@ namespace TFW {
             oWord = Microsoft.VisualBasic.Interaction.CreateObject("Word.Application", "");
             oDoc = Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oWord, null, "Documents", new object[ 0], null, null, null);
             Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(oWord, null, "Visible", new object[ 1]{true}, null, null);
-            object[] Open_5_Args = new object[1] {oPath};
-            bool[] Open_5_IsByRef = new bool[1] {true};
-            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(oDoc, null, "Open", Open_5_Args, null, null, Open_5_IsByRef, true);
-            if (Open_5_IsByRef[0]) {
-                oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Open_5_Args[0]);
+            object[] openArgs = new object[1] {oPath};
+            bool[] openIsByRef = new bool[1] {true};
+            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(oDoc, null, "Open", openArgs, null, null, openIsByRef, true);
+            if (openIsByRef[0]) {
+                oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(openArgs[0]);
             }
         }
         
