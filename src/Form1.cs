@@ -611,14 +611,14 @@ namespace TFW {
             }
             String oPath;
             object oExcel;
-            object OWorkbook;
+            object oWorkbooks;
             // Rebuilds the full path from the folder, the listed bare name and ".xls". For
             // example, folder "C:\Docs" and entry "budget" give "C:\Docs\budget.xls".
             oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(this.file_watch, "\\"), this.ComboBox1.Text), ".xls"));
             // Each click starts a new Excel instance through COM automation; no running instance
             // is reused.
             oExcel = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application", "");
-            OWorkbook = Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oExcel, null, "Workbooks", new object[ 0], null, null, null);
+            oWorkbooks = Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oExcel, null, "Workbooks", new object[ 0], null, null, null);
             // Excel is made visible before the workbook is opened, so the window appears even
             // while the file is loading.
             Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(oExcel, null, "Visible", new object[ 1]{true}, null, null);
@@ -626,7 +626,7 @@ namespace TFW {
             bool[] openIsByRef = new bool[1] {true};
             // The by-ref flag lets Open write back its argument. The block after the call copies
             // any such value back into oPath.
-            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(OWorkbook, null, "Open", openArgs, null, null, openIsByRef, true);
+            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(oWorkbooks, null, "Open", openArgs, null, null, openIsByRef, true);
             if (openIsByRef[0]) {
                 oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(openArgs[0]);
             }
@@ -638,17 +638,17 @@ namespace TFW {
             }
             String oPath;
             object oWord;
-            object oDoc;
+            object oDocuments;
             // Same path rule as Button1_Click, with ".doc" to match the suffix stripped when the
             // list was filled.
             oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(Microsoft.VisualBasic.CompilerServices.ObjectType.StrCatObj(this.file_watch, "\\"), this.ComboBox2.Text), ".doc"));
             // A new Word instance is started for each click, as with Excel in Button1_Click.
             oWord = Microsoft.VisualBasic.Interaction.CreateObject("Word.Application", "");
-            oDoc = Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oWord, null, "Documents", new object[ 0], null, null, null);
+            oDocuments = Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(oWord, null, "Documents", new object[ 0], null, null, null);
             Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(oWord, null, "Visible", new object[ 1]{true}, null, null);
             object[] openArgs = new object[1] {oPath};
             bool[] openIsByRef = new bool[1] {true};
-            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(oDoc, null, "Open", openArgs, null, null, openIsByRef, true);
+            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateCall(oDocuments, null, "Open", openArgs, null, null, openIsByRef, true);
             if (openIsByRef[0]) {
                 oPath = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(openArgs[0]);
             }
